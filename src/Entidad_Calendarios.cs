@@ -24,7 +24,7 @@ namespace Modulo_GestionCalendarios
 		{
 			get
 			{
-				PGConfigBuscador config = new PGConfigBuscadorSQL("PAC_CAlendario");
+				PGConfigBuscador config = new PGConfigBuscadorSQL("PAC_Calendario");
 				config.Titulo = Resources.ApartadoCalendario_BuscadorTitulo;
 				config.Descripcion = Resources.ApartadoCalendario_Buscador_Desc;
 				config.CamposBusqueda.Add(PGCampoBusqueda.InsertarDescripcion(new PGCampoBusqueda_Cadena("Nombre", Resources.ModuloCalendario_Nombre), Resources.Entidad_Calendarios_IntroduzcaNombreCalendario));

@@ -148,6 +148,20 @@ namespace Modulo_GestionCalendarios
     {
       return _GCTipoDia.ValidarCampos();
     }
+
+    /// <summary>
+    /// Refuses a validity range whose end is before its start; other fields pass.
+    /// </summary>
+    private bool _GCTipoDia_ValidarCampo(object sender, GestorClase.Campo campo, ref string mensajeError)
+    {
+      PGRangoFecha rango = campo.Nombre == "Rango" ? campo.Valor as PGRangoFecha : null;
+      if (rango != null && rango.Desde.HasValue && rango.Hasta.HasValue && rango.Hasta < rango.Desde)
+      {
+        mensajeError = Resources.FEntidad_TipoDia_ErrorFechaFinRangoEsMenorQueFechaInicioRango;
+        return false;
+      }
+      return true;
+    }
     #endregion
 
     #endregion
