@@ -67,7 +67,7 @@ namespace Modulo_GestionCalendarios
             // ExisteOtraReglaSinTipoDia when another one already lacks it.
             if (ExisteOtraReglaSinTipoDia && _GCRegla["IDTipoDia"].Valor == null)
             {
-                 PGNucleo.PGMessageBox.Avisar(Modulo_GestionCalendarios.Properties.Resources.ApartadoCalendario_ExisteTipoDiaVacio, Modulo_GestionCalendarios.Properties.Resources.ModuloCalendario_ModuloNombre);
+                 PGNucleo.PGMessageBox.Avisar(Properties.Resources.ApartadoCalendario_ExisteTipoDiaVacio, Properties.Resources.ModuloCalendario_ModuloNombre);
                 return false;
             }
             return true;
@@ -113,7 +113,7 @@ namespace Modulo_GestionCalendarios
         {
             if ( _DGVHorarios.CurrentRow == null ) return;
 
-            if (PGMessageBox.Preguntar(Modulo_GestionCalendarios.Properties.Resources.ApartadoCalendario_PreguntarEliminarHorario, Modulo_GestionCalendarios.Properties.Resources.ApartadoCalendario_Horarios))
+            if (PGMessageBox.Preguntar(Properties.Resources.ApartadoCalendario_PreguntarEliminarHorario, Properties.Resources.ApartadoCalendario_Horarios))
             {
                 (_DGVHorarios.CurrentRow.Tag as PAC_HorarioReglaCalendario).EliminarDeBD(DC);
                 _DGVHorarios.Rows.Remove(_DGVHorarios.CurrentRow);
@@ -123,7 +123,7 @@ namespace Modulo_GestionCalendarios
         private void _PanelHorarios_BotonNuevoPulsado(object sender)
         {
             PAC_HorarioReglaCalendario nHorario = new PAC_HorarioReglaCalendario();
-            if (MostrarVentanaEdicionHorario(Modulo_GestionCalendarios.Properties.Resources.ApartadoCalendario_NuevoHorario, nHorario))
+            if (MostrarVentanaEdicionHorario(Properties.Resources.ApartadoCalendario_NuevoHorario, nHorario))
             {
                 // The row is added only if the edit dialog is accepted, and the new slot joins the
                 // rule's collection after its row is filled.
@@ -147,7 +147,7 @@ namespace Modulo_GestionCalendarios
             if (_DGVHorarios.CurrentRow == null) return;
             PAC_HorarioReglaCalendario horario = _DGVHorarios.CurrentRow.Tag as PAC_HorarioReglaCalendario;
 
-            if (MostrarVentanaEdicionHorario(Modulo_GestionCalendarios.Properties.Resources.ApartadoCalendario_EditarHorario, horario))
+            if (MostrarVentanaEdicionHorario(Properties.Resources.ApartadoCalendario_EditarHorario, horario))
             {
                 // The row is rewritten in place; the grid is not re-sorted after an edit, so the
                 // order can drift from MinutoInicio until reloaded.
