@@ -80,6 +80,8 @@ namespace SqlClientPostgres
             // Two statements in one command (INSERT, then the identity SELECT) come apart by a blank line.
             sql = Regex.Replace(sql, @"\r?\n[ \t]*\r?\n\s*", ";\n");
             sql = sql.Replace("SCOPE_IDENTITY()", "lastval()");
+            // COUNT gives bigint in PostgreSQL and int in SQL Server.
+            sql = sql.Replace("COUNT(*)", "CAST(COUNT(*) AS integer)");
             int i;
             while ((i = sql.IndexOf("CONVERT(", StringComparison.Ordinal)) >= 0)
             {
