@@ -14,14 +14,18 @@ namespace Calendarios.Tests
         static readonly Queue<Action<Form>> _Respuestas = new Queue<Action<Form>>();
         static readonly List<string> _Inesperados = new List<string>();
         static DateTime _Desde = DateTime.MaxValue;
+        static bool _Respondiendo;
 
         static Ui()
         {
+            // The UI thread must not touch Ui's static fields before this constructor ends (it would
+            // wait on the type's initialisation, which waits on it): the form is handed over after.
             var listo = new ManualResetEvent(false);
+            Form formulario = null;
             var hilo = new Thread(() =>
             {
-                _Hilo = new Form();
-                _Hilo.CreateControl();
+                formulario = new Form();
+                IntPtr manejador = formulario.Handle; // creates the handle (CreateControl does not while hidden)
                 var temporizador = new System.Windows.Forms.Timer { Interval = 100 };
                 temporizador.Tick += (s, e) => ResponderDialogo();
                 temporizador.Start();
@@ -32,6 +36,7 @@ namespace Calendarios.Tests
             hilo.IsBackground = true;
             hilo.Start();
             listo.WaitOne();
+            _Hilo = formulario;
         }
 
         /// <summary>Runs the action on the UI thread; then every queued answer must have been used.</summary>
@@ -85,6 +90,8 @@ namespace Calendarios.Tests
         static void ResponderDialogo()
         {
             Form dialogo = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+            if (_Respondiendo)
+                return;
             if (dialogo == null)
             {
                 _Desde = DateTime.MaxValue;
@@ -93,7 +100,16 @@ namespace Calendarios.Tests
             if (_Respuestas.Count > 0)
             {
                 _Desde = DateTime.MaxValue;
-                _Respuestas.Dequeue()(dialogo);
+                // Answered outside the Tick: Mono ticks no timer while one Tick runs, so a dialog
+                // that the answer opens would wait for ever.
+                Action<Form> respuesta = _Respuestas.Dequeue();
+                _Respondiendo = true;
+                dialogo.BeginInvoke((MethodInvoker)(() =>
+                {
+                    _Respondiendo = false;
+                    try { respuesta(dialogo); }
+                    catch (Exception e) { _Inesperados.Add("respuesta: " + e.Message); dialogo.Close(); }
+                }));
             }
             else if (_Desde == DateTime.MaxValue)
                 _Desde = DateTime.Now;
