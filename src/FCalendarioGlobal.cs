@@ -240,7 +240,7 @@ namespace Modulo_GestionCalendarios
 		}
 		void PGIFormulario.OnBotonActualizar()
 		{
-			Cargar();
+			MostrarCalendarios();
 		}
 		void PGIFormulario.OnBotonImprimir()
 		{
