@@ -14,13 +14,15 @@ namespace EjemploHost
         {
             Application.EnableVisualStyles();
             PGModulo modulo = new Modulo_GestionCalendarios.Modulo_GestionCalendarios();
-            Form principal = new Form { Text = modulo.Nombre, ClientSize = new Size(520, 360) };
+            Form principal = new Form { Text = modulo.Nombre, ClientSize = new Size(720, 360) };
             Label aviso = new Label { Dock = DockStyle.Bottom, Height = 40, ForeColor = Color.DarkRed, Name = "Aviso" };
-            ListView lista = new ListView { Dock = DockStyle.Fill, View = View.Tile, TileSize = new Size(480, 48), LargeImageList = new ImageList { ImageSize = new Size(32, 32) } };
+            ListView lista = new ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, SmallImageList = new ImageList { ImageSize = new Size(32, 32) } };
+            lista.Columns.Add("Apartado", 160);
+            lista.Columns.Add("Descripción", 540);
             foreach (PGApartado apartado in modulo.Apartados)
             {
-                lista.LargeImageList.Images.Add(apartado.Imagen);
-                lista.Items.Add(new ListViewItem(new[] { apartado.Nombre, apartado.Descripcion }, lista.LargeImageList.Images.Count - 1) { Tag = apartado });
+                lista.SmallImageList.Images.Add(apartado.Imagen);
+                lista.Items.Add(new ListViewItem(new[] { apartado.Nombre, apartado.Descripcion }, lista.SmallImageList.Images.Count - 1) { Tag = apartado });
             }
             lista.ItemActivate += (s, e) =>
             {
