@@ -103,7 +103,7 @@ namespace PGNucleo
 
         public override string ToString()
         {
-            return string.Join(Environment.NewLine, new[] { Titulo, Descripcion }.Concat(_Apartados).Where(p => !string.IsNullOrEmpty(p)));
+            return string.Join("; ", new[] { Titulo, Descripcion }.Concat(_Apartados).Where(p => !string.IsNullOrEmpty(p)));
         }
     }
 
