@@ -2,6 +2,8 @@
 // module's screens and opens one only past the host's licence check, which refuses this module.
 using System;
 using System.Drawing;
+using System.Globalization;
+using System.Threading;
 using System.Windows.Forms;
 using PGNucleo;
 
@@ -13,6 +15,8 @@ namespace EjemploHost
         static void Main()
         {
             Application.EnableVisualStyles();
+            // The host application runs in Spanish, whatever the machine's locale.
+            Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = new CultureInfo("es-ES");
             PGModulo modulo = new Modulo_GestionCalendarios.Modulo_GestionCalendarios();
             Form principal = new Form { Text = modulo.Nombre, ClientSize = new Size(720, 360) };
             Label aviso = new Label { Dock = DockStyle.Bottom, Height = 40, ForeColor = Color.DarkRed, Name = "Aviso" };
