@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
-using System.Resources;
 using System.Threading;
 using System.Windows.Forms;
 using BD;
@@ -20,7 +19,6 @@ namespace Calendarios.Tests
         static readonly string Sufijo = Guid.NewGuid().ToString("N").Substring(0, 8);
         static int _N;
         static string Nombre(string prefijo) => prefijo + "_" + Sufijo + "_" + ++_N;
-        static string R(string clave) => new ResourceManager("Modulo_GestionCalendarios.Properties.Resources", typeof(FEditarRegla).Assembly).GetString(clave);
 
         static readonly DateTime Lunes = Enumerable.Range(0, 7).Select(i => new DateTime(DateTime.Today.Year, 2, 1).AddDays(i)).First(d => d.DayOfWeek == DayOfWeek.Monday);
         static readonly DateTime Sabado = Lunes.AddDays(5);
@@ -72,10 +70,9 @@ namespace Calendarios.Tests
         {
             Assert.Equal(claves.Length, textos.Count);
             for (int i = 0; i < claves.Length; i++)
-                Assert.StartsWith(R(claves[i]), textos[i]);
+                Assert.StartsWith(Ui.Recurso(claves[i]), textos[i]);
         }
 
-        static PGVentana Abrir(int id) => new Modulo_GestionCalendarios.Modulo_GestionCalendarios().Apartados.First(a => a.ID == id).AbrirVentana();
         static PGIFormulario F(PGVentana v) => (PGIFormulario)v;
         static GestorClase Info(Control v) => Ui.Buscar<GestorClase>(v, "_GCInfoBasica");
         static DataGridView Rejilla(Control v, string nombre = "_DGVReglas") => Ui.Buscar<DataGridView>(v, nombre);
@@ -146,7 +143,7 @@ namespace Calendarios.Tests
             Assert.Equal(new[] { 8001, 8002, 8003 }, m.Apartados.Select(a => a.ID));
             Assert.Equal(new[] { typeof(FCalendarioGlobal), typeof(FEntidad_TipoDia), typeof(FEntidadCalendiarios) }, m.Apartados.Select(a => a.ClaseFormulario));
             string[] textos = new[] { "ModuloNombre", "ModuloDescripcion", "ApartadoCalendarioGlobal", "ApartadoCalendarioGlobal_Desc", "ApartadoTipoDia", "ApartadoTipoDia_Desc", "ApartadoCalendarios", "ApartadoCalendarios_Desc" }
-                .Select(c => R("ModuloCalendario_" + c)).ToArray();
+                .Select(c => Ui.Recurso("ModuloCalendario_" + c)).ToArray();
             Assert.All(textos, t => Assert.False(string.IsNullOrEmpty(t)));
             Assert.Equal(textos, new[] { m.Nombre, m.Descripcion }.Concat(m.Apartados.SelectMany(a => new[] { a.Nombre, a.Descripcion })));
             Assert.All(m.Apartados, a => Assert.NotNull(a.Imagen));
@@ -165,7 +162,7 @@ namespace Calendarios.Tests
             }
             Ui.En(() =>
             {
-                PGVentana v = Abrir(8001);
+                PGVentana v = Ui.Abrir(8001);
                 PACalendario cal = Ui.Buscar<PACalendario>(v, "_Calendario");
                 Assert.Equal(new DateTime(DateTime.Today.Year, 1, 1), cal.FechaInicio);
                 Assert.Equal(12, cal.Altura * cal.Anchura);
@@ -200,7 +197,7 @@ namespace Calendarios.Tests
             string[] reglas = { "1:" + tipo + ":a:480-720,780-1020", "2::b:600-" };
             Ui.En(() =>
             {
-                PGVentana v = Abrir(8003);
+                PGVentana v = Ui.Abrir(8003);
                 Ui.Responder(Ui.Cancelar);
                 F(v).OnBotonNuevo();
                 Assert.Equal(0, Rejilla(v).RowCount);
@@ -241,7 +238,7 @@ namespace Calendarios.Tests
             }
             Ui.En(() =>
             {
-                PGVentana v = Abrir(8003);
+                PGVentana v = Ui.Abrir(8003);
                 Cargar(v, nombre);
                 Assert.Equal(new object[] { nombre, "d", 1, "x" }, new object[] { Info(v)["Nombre"].Valor, Info(v)["Descripcion"].Valor, Rejilla(v).RowCount, Rejilla(v).Rows[0].Cells[1].Value });
                 v.Close();
@@ -264,7 +261,7 @@ namespace Calendarios.Tests
             List<object> ofrecidos1 = new List<object>(), ofrecidos2 = new List<object>(), ofrecidos3 = new List<object>();
             Ui.En(() =>
             {
-                PGVentana v = Abrir(8003);
+                PGVentana v = Ui.Abrir(8003);
                 Ui.Responder(Ui.Cancelar);
                 F(v).OnBotonNuevo();
                 F(v).OnBotonGuardar();
@@ -318,14 +315,14 @@ namespace Calendarios.Tests
             }
             Ui.En(() =>
             {
-                PGVentana v = Abrir(8003);
+                PGVentana v = Ui.Abrir(8003);
                 Cargar(v, nombre);
                 Ui.Buscar<TabControl>(v, "Categorias").SelectedIndex = 1;
                 PACalendario cal = Ui.Buscar<PACalendario>(v, "_Cal");
                 cal.SeleccionarFecha(Lunes);
                 Assert.Equal(new[] { tipo + "=480-840" }, Etiquetas(v).Select(l => l.Titulo + "=" + Rangos(l)));
                 cal.SeleccionarFecha(Sabado);
-                Assert.Equal(new[] { R("ApartadoCalendario_cualquiera") + "=600-1440" }, Etiquetas(v).Select(l => l.Titulo + "=" + Rangos(l)));
+                Assert.Equal(new[] { Ui.Recurso("ApartadoCalendario_cualquiera") + "=600-1440" }, Etiquetas(v).Select(l => l.Titulo + "=" + Rangos(l)));
                 v.Close();
             });
         }
@@ -351,7 +348,7 @@ namespace Calendarios.Tests
             {
                 Ui.En(() =>
                 {
-                    PGVentana v = Abrir(8003);
+                    PGVentana v = Ui.Abrir(8003);
                     foreach (string nombre in new[] { sistema, usado, libre })
                     {
                         Cargar(v, nombre);
@@ -385,7 +382,7 @@ namespace Calendarios.Tests
             var horarios = new List<string>();
             Ui.En(() =>
             {
-                PGVentana v = Abrir(8003);
+                PGVentana v = Ui.Abrir(8003);
                 Ui.Responder(Ui.Cancelar);
                 F(v).OnBotonNuevo();
                 Ui.Responder(f =>
@@ -424,7 +421,7 @@ namespace Calendarios.Tests
             string[] filas = null;
             Ui.En(() =>
             {
-                PGVentana v = Abrir(8003);
+                PGVentana v = Ui.Abrir(8003);
                 Ui.Responder(Ui.Cancelar);
                 F(v).OnBotonNuevo();
                 Ui.Responder(DlgRegla(null, "a"));
@@ -437,7 +434,7 @@ namespace Calendarios.Tests
                 v.Close();
             });
             Avisos(textos, "ApartadoCalendario_ExisteTipoDiaVacio");
-            Assert.Equal(new[] { R("ApartadoCalendario_cualquiera") + ":a2", t.Nombre + ":b" }, filas);
+            Assert.Equal(new[] { Ui.Recurso("ApartadoCalendario_cualquiera") + ":a2", t.Nombre + ":b" }, filas);
         }
 
         [Fact]
@@ -452,7 +449,7 @@ namespace Calendarios.Tests
             var vistas = new List<string>();
             Ui.En(() =>
             {
-                PGVentana v = Abrir(8003);
+                PGVentana v = Ui.Abrir(8003);
                 Cargar(v, nombre);
                 Action ver = () => vistas.Add(string.Concat(Rejilla(v).Rows.Cast<DataGridViewRow>().Select(x => x.Cells[1].Value)));
                 Pulsar(v, "BotonSubir", 2);

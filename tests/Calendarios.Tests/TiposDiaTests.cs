@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Resources;
 using System.Windows.Forms;
 using BD;
 using Modulo_GestionCalendarios;
@@ -20,8 +19,6 @@ namespace Calendarios.Tests
         private static readonly object[] Semana = { 1, 2, 3, 4, 5, 6, 7 };
 
         private static string Nombre(string prefijo) => prefijo + "_" + Sufijo + "_" + ++_Contador;
-
-        private static string R(string nombre) => new ResourceManager("Modulo_GestionCalendarios.Properties.Resources", typeof(Entidad_TipoDia).Assembly).GetString(nombre);
 
         private static int Crear(string nombre, Action<BDDataContext, PAC_TipoDia> extra = null)
         {
@@ -45,7 +42,6 @@ namespace Calendarios.Tests
                 return dc.PAC_DiaEspecials.Where(d => d.IDTipoDia == id).ToList().Select(d => $"{d.Dia}/{d.Mes}/{d.AñO} {d.Descripcion} {d.Incluir}").OrderBy(s => s).ToList();
         }
 
-        private static PGVentana Abrir() => new Modulo_GestionCalendarios.Modulo_GestionCalendarios().Apartados.First(a => a.ID == 8002).AbrirVentana();
         private static PGIFormulario F(PGVentana v) => (PGIFormulario)v;
         private static GestorClase GC(Control v) => Ui.Buscar<GestorClase>(v, "_GCTipoDia");
         private static Entidad_TipoDia E(PGVentana v) => (Entidad_TipoDia)((PGVentanaEntidad)v).Entidad;
@@ -118,7 +114,7 @@ namespace Calendarios.Tests
             });
             Ui.En(() =>
             {
-                PGVentana v = Abrir();
+                PGVentana v = Ui.Abrir(8002);
                 Nuevo(v);
                 Assert.Equal(0, E(v).ID);
                 Assert.Null(GC(v)["Nombre"].Valor);
@@ -149,7 +145,7 @@ namespace Calendarios.Tests
         {
             Ui.En(() =>
             {
-                PGVentana v = Abrir();
+                PGVentana v = Ui.Abrir(8002);
                 // Aceptar with both fields empty leaves the copy dialog open; then it is cancelled.
                 Ui.Responder(Ui.Aceptar, f => { Ui.Aceptar(f); Ui.Cancelar(f); });
                 F(v).OnBotonNuevo();
@@ -167,7 +163,7 @@ namespace Calendarios.Tests
             int id = Crear(nombre);
             Ui.En(() =>
             {
-                PGVentana v = Abrir();
+                PGVentana v = Ui.Abrir(8002);
                 AbrirTipo(v, nombre);
                 Assert.Equal("Nombre,Descripcion", _Columnas);
                 Assert.Equal(id, E(v).ID);
@@ -191,7 +187,7 @@ namespace Calendarios.Tests
             Func<int> guardados = () => new BDDataContext().PAC_TipoDias.Count(x => x.Descripcion == descripcion);
             Ui.En(() =>
             {
-                PGVentana v = Abrir();
+                PGVentana v = Ui.Abrir(8002);
                 Nuevo(v);
                 GestorClase gc = GC(v);
                 gc["Descripcion"].Valor = descripcion;
@@ -208,7 +204,7 @@ namespace Calendarios.Tests
                 F(v).OnBotonGuardar();
                 v.Close();
             });
-            Assert.Contains(R("ApartadoTipoDia_NombreRepetido"), Assert.Single(avisos));
+            Assert.Contains(Ui.Recurso("ApartadoTipoDia_NombreRepetido"), Assert.Single(avisos));
             using (BDDataContext dc = new BDDataContext())
             {
                 Assert.Equal(1, dc.PAC_TipoDias.Count(x => x.Nombre == existente));
@@ -227,7 +223,7 @@ namespace Calendarios.Tests
             int id = Crear(nombre);
             Ui.En(() =>
             {
-                PGVentana v = Abrir();
+                PGVentana v = Ui.Abrir(8002);
                 AbrirTipo(v, nombre);
                 Ui.Responder(f => DiaEspecial(f, new DateTime(2031, 5, 12), false, "alta", true));
                 Pulsar(v, 1, "_PanelDiasEspeciales", "BotonNuevo");
@@ -253,7 +249,7 @@ namespace Calendarios.Tests
             Func<string> inclusiones = () => string.Join(",", new BDDataContext().PAC_TipoDiaInclusions.Where(i => i.IDTipoDia == id).ToList().Select(i => i.IDTipoDiaInclusion + " " + i.Incluir));
             Ui.En(() =>
             {
-                PGVentana v = Abrir();
+                PGVentana v = Ui.Abrir(8002);
                 AbrirTipo(v, nombre);
                 Ui.Responder(Inclusion(Base, true));
                 Pulsar(v, 2, "_PanelInclusion", "BotonNuevo");
@@ -278,7 +274,7 @@ namespace Calendarios.Tests
             Func<int, IEnumerable<DateTime>> todos = a => Enumerable.Range(0, DateTime.IsLeapYear(a) ? 366 : 365).Select(i => new DateTime(a, 1, 1).AddDays(i));
             Ui.En(() =>
             {
-                PGVentana v = Abrir();
+                PGVentana v = Ui.Abrir(8002);
                 Nuevo(v);
                 GC(v)["Nombre"].Valor = Nombre("Vista");
                 GC(v)["Dias"].Valor = new List<object> { 1, 2 };
@@ -315,7 +311,7 @@ namespace Calendarios.Tests
             List<string> avisos = new List<string>();
             Ui.En(() =>
             {
-                PGVentana v = Abrir();
+                PGVentana v = Ui.Abrir(8002);
                 foreach (string nombre in new[] { enRegla, incluido })
                 {
                     AbrirTipo(v, nombre);
@@ -328,7 +324,7 @@ namespace Calendarios.Tests
                 Assert.Null(((PGVentanaEntidad)v).Entidad);
                 v.Close();
             });
-            string mensaje = new PGExcepcion_EliminarElemento(R("Entidad_TipoDia_CompruebeSiTipoDiaEstaSiendoUtilizado")).Message;
+            string mensaje = new PGExcepcion_EliminarElemento(Ui.Recurso("Entidad_TipoDia_CompruebeSiTipoDiaEstaSiendoUtilizado")).Message;
             Assert.Equal(2, avisos.Count(a => a.Contains(mensaje)));
             using (BDDataContext dc = new BDDataContext())
             {
@@ -343,7 +339,7 @@ namespace Calendarios.Tests
             DateTime d = new DateTime(2030, 6, 15);
             Ui.En(() =>
             {
-                PGVentana v = Abrir();
+                PGVentana v = Ui.Abrir(8002);
                 Nuevo(v);
                 GC(v)["Nombre"].Valor = "x";
                 bool[] validos = new[] { new PGRangoFecha(d, d.AddDays(-1)), new PGRangoFecha(d, d), new PGRangoFecha(d, null), new PGRangoFecha(null, d) }
@@ -361,7 +357,7 @@ namespace Calendarios.Tests
             List<string> avisos = new List<string>();
             Ui.En(() =>
             {
-                PGVentana v = Abrir();
+                PGVentana v = Ui.Abrir(8002);
                 AbrirTipo(v, nombre);
                 // One year against every year, every year against one year: both clash; another year does not.
                 Ui.Responder(f =>
@@ -378,7 +374,7 @@ namespace Calendarios.Tests
                 F(v).OnBotonGuardar();
                 v.Close();
             });
-            Assert.Equal(2, avisos.Count(a => a.Contains(R("ApartadoTipoDia_DiaEspecialRepetido"))));
+            Assert.Equal(2, avisos.Count(a => a.Contains(Ui.Recurso("ApartadoTipoDia_DiaEspecialRepetido"))));
             Assert.Equal(new[] { "1/5/2031 d1 False", "1/5/2032 x True", "25/12/ d25 True" }, Dias(id));
         }
     }

@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Resources;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -80,6 +81,13 @@ namespace Calendarios.Tests
             textos.Add(string.Join(" ", Todos(f).Select(c => c.Text)));
             Aceptar(f);
         };
+
+        public static string Recurso(string clave)
+            => new ResourceManager("Modulo_GestionCalendarios.Properties.Resources", typeof(Modulo_GestionCalendarios.FEditarRegla).Assembly).GetString(clave);
+
+        // Opens a screen's window through the call that the host makes past its licence check.
+        public static PGNucleo.PGVentana Abrir(int id)
+            => new Modulo_GestionCalendarios.Modulo_GestionCalendarios().Apartados.First(a => a.ID == id).AbrirVentana();
 
         public static T Buscar<T>(Control raiz, string nombre) where T : Control
             => raiz.Controls.Find(nombre, true).OfType<T>().First();
