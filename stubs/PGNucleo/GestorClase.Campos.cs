@@ -364,6 +364,7 @@ namespace PGNucleo
             selector.Format = formato == PGFormatoFecha.FechaCorta ? DateTimePickerFormat.Short : DateTimePickerFormat.Custom;
             selector.CustomFormat = formato == PGFormatoFecha.ShortTime ? "HH:mm" : formato == PGFormatoFecha.dd_MM ? "dd/MM" : "dd/MM/yyyy";
             selector.ShowUpDown = formato == PGFormatoFecha.ShortTime;
+            selector.Invalidate(); // Mono repaints and re-splits the parts only then
         }
 
         // A time keeps hours and minutes; the other formats give the date alone.

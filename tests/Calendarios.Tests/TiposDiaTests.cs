@@ -241,6 +241,42 @@ namespace Calendarios.Tests
             });
         }
 
+        // Unticking «Todos los años» shows the year in the date field, and typing into its day part takes.
+        [Fact]
+        public void DiaEspecial_SinTodosLosAños_FechaConAñoQueSeTeclea()
+        {
+            string nombre = Nombre("UnAño");
+            Crear(nombre);
+            DateTime? fecha = null;
+            string texto = null;
+            int dia = DateTime.Now.Day % 28 + 1; // not today's, which the field opens on
+            Ui.En(() =>
+            {
+                PGVentana v = Ui.Abrir(8002);
+                AbrirTipo(v, nombre);
+                Ui.Responder(f =>
+                {
+                    Action pintar = () => { for (int i = 0; i < 5; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); } };
+                    pintar();
+                    Ui.Todos(f).OfType<CheckBox>().First(c => c.Text == "Todos los años").Checked = false;
+                    DateTimePicker selector = Ui.Todos(f).OfType<DateTimePicker>().First();
+                    pintar();
+                    Action<string, EventArgs> evento = (metodo, e) => typeof(Control).GetMethod(metodo, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(selector, new object[] { e });
+                    evento("OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 8, 10, 0));
+                    evento("OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 8, 10, 0));
+                    foreach (char cifra in dia.ToString("00"))
+                        evento("OnKeyPress", new KeyPressEventArgs(cifra));
+                    fecha = (DateTime?)Ui.Buscar<GestorClase>(f, "_GCDiaEspecial")["Fecha"].Valor;
+                    texto = selector.Text;
+                    Ui.Cancelar(f);
+                });
+                Pulsar(v, 1, "_PanelDiasEspeciales", "BotonNuevo");
+                v.Close();
+            });
+            Assert.Equal(dia, fecha?.Day);
+            Assert.Equal(fecha?.ToString("dd/MM/yyyy"), texto);
+        }
+
         [Fact]
         public void Inclusiones_AltaEdicionYBaja()
         {
