@@ -114,13 +114,13 @@ namespace Modulo_GestionCalendarios
         {
             try
             {
-                // Save errors are shown to the user and not rethrown, so callers cannot tell from
-                // this method whether the save succeeded.
+                // Save errors are rethrown with the day-type message, so the caller shows them and
+                // knows the save failed.
                 DC.SubmitChanges();
             }
             catch (Exception e)
             {
-                PGMessageBox.Avisar(string.Format(Properties.Resources.ApartadoTipoDia_ErrorGuardando, e.Message), Properties.Resources.ModuloCalendario_ApartadoTipoDia);
+                throw new Exception(string.Format(Properties.Resources.ApartadoTipoDia_ErrorGuardando, e.Message), e);
             }
         }
 

@@ -284,6 +284,8 @@ namespace Modulo_GestionCalendarios
 			Cargar();
 			if (!_Calendario.FechaSeleccionada.HasValue)
 				return;
+			foreach (Control control in _FlowLayout.Controls.Cast<Control>().ToList())
+				control.Dispose();
 			_FlowLayout.Controls.Clear();
 			// Forces the emptied panel to repaint before rows are added one by one.
 			_FlowLayout.Update();

@@ -74,8 +74,12 @@ namespace Modulo_GestionCalendarios
             _GCDiaEspecial.EscribirDatosEnControles();
 
             // Missing parts are taken from today's date, so a new record with day and month 0
-            // opens on today. An every-year record shows its day and month in the current year.
-            DateTime fregistro = new DateTime(OrigenDatos.AñO == null ? DateTime.Now.Year : (int)OrigenDatos.AñO, OrigenDatos.Mes == 0 ? DateTime.Now.Month : OrigenDatos.Mes, OrigenDatos.Dia == 0 ? DateTime.Now.Day : OrigenDatos.Dia);
+            // opens on today. An every-year record shows its day and month in the current year,
+            // or, for 29 February, in the next leap year.
+            int anyo = OrigenDatos.AñO == null ? DateTime.Now.Year : (int)OrigenDatos.AñO;
+            while (OrigenDatos.AñO == null && OrigenDatos.Mes == 2 && OrigenDatos.Dia == 29 && !DateTime.IsLeapYear(anyo))
+                anyo++;
+            DateTime fregistro = new DateTime(anyo, OrigenDatos.Mes == 0 ? DateTime.Now.Month : OrigenDatos.Mes, OrigenDatos.Dia == 0 ? DateTime.Now.Day : OrigenDatos.Dia);
             _GCDiaEspecial["Fecha"].Valor = fregistro;
             _GCDiaEspecial["AplicaAnyo"].Valor = OrigenDatos.AñO == null;
             FormatoFecha(OrigenDatos.AñO != null);

@@ -289,6 +289,8 @@ namespace Modulo_GestionCalendarios
         {
             // The information panel is cleared first so a click with no selected date, or on a
             // date with no matching rule, leaves it empty.
+            foreach (Control control in _FlowLayout.Controls.Cast<Control>().ToList())
+                control.Dispose();
             _FlowLayout.Controls.Clear();
             _FlowLayout.Update();
             if (!_Cal.FechaSeleccionada.HasValue)

@@ -214,6 +214,21 @@ namespace Calendarios.Tests
                 Assert.Equal(new[] { true, false, true, false, false, false, true }, new[] { t.Lunes, t.Martes, t.Miercoles, t.Jueves, t.Viernes, t.Sabado, t.Domingo });
                 Assert.True(t.IncluirAñO);
             }
+            // A save that the database refuses (the row was deleted meanwhile) fails for the caller too.
+            Ui.En(() =>
+            {
+                PGVentana v = Ui.Abrir(8002);
+                AbrirTipo(v, nombre);
+                using (BDDataContext dc = new BDDataContext())
+                {
+                    dc.PAC_TipoDias.DeleteOnSubmit(dc.PAC_TipoDias.Single(x => x.Nombre == nombre));
+                    dc.SubmitChanges();
+                }
+                E(v).TipoDiaActual.Descripcion = "otra";
+                Exception error = Assert.ThrowsAny<Exception>(() => E(v).GuardarBD());
+                Assert.StartsWith(string.Format(Ui.Recurso("ApartadoTipoDia_ErrorGuardando"), ""), error.Message);
+                v.Close();
+            });
         }
 
         [Fact]
@@ -237,6 +252,12 @@ namespace Calendarios.Tests
                 Pulsar(v, 1, "_PanelDiasEspeciales", "BotonEliminar", 0);
                 F(v).OnBotonGuardar();
                 Assert.Empty(Dias(id));
+                // An every-year 29 February opens for editing in any year.
+                Ui.Responder(f => DiaEspecial(f, new DateTime(2028, 2, 29), true, "bisiesto"), Ui.Aceptar);
+                Pulsar(v, 1, "_PanelDiasEspeciales", "BotonNuevo");
+                Pulsar(v, 1, "_PanelDiasEspeciales", "BotonEditar", 0);
+                F(v).OnBotonGuardar();
+                Assert.Equal(new[] { "29/2/ bisiesto True" }, Dias(id));
                 v.Close();
             });
         }
