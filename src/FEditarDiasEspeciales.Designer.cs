@@ -137,7 +137,7 @@ namespace Modulo_GestionCalendarios
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.kryptonPanel1);
             this.Name = "FEditarDiasEspeciales";
-            this.Load += new System.EventHandler(this.FDiasEspeciales_Load);
+            this.Load += new System.EventHandler(this.FEditarDiasEspeciales_Load);
             ((System.ComponentModel.ISupportInitialize)(this.kryptonPanel1)).EndInit();
             this.kryptonPanel1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this._GCDiaEspecial)).EndInit();

@@ -63,7 +63,7 @@ namespace Modulo_GestionCalendarios
 
         #region Eventos
 
-        private void FDiasEspeciales_Load(object sender, EventArgs e)
+        private void FEditarDiasEspeciales_Load(object sender, EventArgs e)
         {
             EscribirDatosEnControles();
         }

@@ -106,7 +106,7 @@ namespace Modulo_GestionCalendarios
             this._DGVHorarios.RowHeadersVisible = false;
             this._DGVHorarios.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
             this._DGVHorarios.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this._DGVHorarios.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this._DVGHorarios_CellDoubleClick);
+            this._DGVHorarios.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this._DGVHorarios_CellDoubleClick);
             // 
             // Col_HoraInicio
             // 

@@ -137,7 +137,7 @@ namespace Modulo_GestionCalendarios
             Editar();
         }
 
-        private void _DVGHorarios_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        private void _DGVHorarios_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             Editar();
         }

@@ -201,14 +201,14 @@ namespace Modulo_GestionCalendarios
     }
     #endregion
 
-    #region _PanelDiasEspeciales_ButonEditarPulsado
+    #region _PanelDiasEspeciales_BotonEditarPulsado
     private void _PanelDiasEspeciales_BotonEditarPulsado(object sender)
     {
       EditarDiaEspecial();
     }
     #endregion
 
-    #region _PanelDiasEspeciales_ButonEliminarPulsado
+    #region _PanelDiasEspeciales_BotonEliminarPulsado
     private void _PanelDiasEspeciales_BotonEliminarPulsado(object sender)
     {
       if (_DGVDiasEspeciales.CurrentRow == null) return;
@@ -224,7 +224,7 @@ namespace Modulo_GestionCalendarios
     }
     #endregion
 
-    #region _PanelDiasEspeciales_ButonNuevoPulsado
+    #region _PanelDiasEspeciales_BotonNuevoPulsado
     private void _PanelDiasEspeciales_BotonNuevoPulsado(object sender)
     {
       PAC_DiaEspecial dia = new PAC_DiaEspecial();
@@ -362,12 +362,12 @@ namespace Modulo_GestionCalendarios
     #endregion
       
     #region Eventos
-    private void pgControlPanelGestion1_BotonEditarPulsado(object sender)
+    private void _PanelInclusion_BotonEditarPulsado(object sender)
     {
       EditarInclusion();
     }
 
-    void pgControlPanelGestion1_BotonEliminarPulsado(object sender)
+    void _PanelInclusion_BotonEliminarPulsado(object sender)
     {
       if (_DGVInclusion.CurrentRow == null) return;
 
@@ -379,7 +379,7 @@ namespace Modulo_GestionCalendarios
       }
     }
 
-    void pgControlPanelGestion1_BotonNuevoPulsado(object sender)
+    void _PanelInclusion_BotonNuevoPulsado(object sender)
     {
       PAC_TipoDiaInclusion inclusion = new PAC_TipoDiaInclusion();
       if (MostrarVentanaEdicionInclusion(Resources.ApartadoTipoDia_NuevaInclusion, inclusion))
@@ -860,9 +860,9 @@ namespace Modulo_GestionCalendarios
       this._PanelInclusion.Name = "_PanelInclusion";
       this._PanelInclusion.SoloLectura = false;
       this.ToolTipVentana.SetTitulo(this._PanelInclusion, resources.GetString("_PanelInclusion.Titulo"));
-      this._PanelInclusion.BotonNuevoPulsado += new PGNucleo.PGControlPanelGestion.Delegate_BotonPulsado(this.pgControlPanelGestion1_BotonNuevoPulsado);
-      this._PanelInclusion.BotonEliminarPulsado += new PGNucleo.PGControlPanelGestion.Delegate_BotonPulsado(this.pgControlPanelGestion1_BotonEliminarPulsado);
-      this._PanelInclusion.BotonEditarPulsado += new PGNucleo.PGControlPanelGestion.Delegate_BotonPulsado(this.pgControlPanelGestion1_BotonEditarPulsado);
+      this._PanelInclusion.BotonNuevoPulsado += new PGNucleo.PGControlPanelGestion.Delegate_BotonPulsado(this._PanelInclusion_BotonNuevoPulsado);
+      this._PanelInclusion.BotonEliminarPulsado += new PGNucleo.PGControlPanelGestion.Delegate_BotonPulsado(this._PanelInclusion_BotonEliminarPulsado);
+      this._PanelInclusion.BotonEditarPulsado += new PGNucleo.PGControlPanelGestion.Delegate_BotonPulsado(this._PanelInclusion_BotonEditarPulsado);
       // 
       // _DGVInclusion
       // 
