@@ -150,23 +150,23 @@ namespace Modulo_GestionCalendarios
 		{
 			PAC_Calendario nuevoCal = null;
 			GestorClase gc = new GestorClase();
-			GestorClase.Campo campos;
+			GestorClase.Campo campo;
 
-			campos = new GestorClase.CampoTexto();
-			campos.Nombre = "Nombre";
-			campos.Etiqueta = Resources.ModuloCalendario_Nombre;
-			campos.TextoAyuda = Resources.Entidad_Calendarios_IntroduzcaNombreCompletoCalendario;
-			campos.Obligatorio = true;
-			gc.Configuracion.Add(campos);
+			campo = new GestorClase.CampoTexto();
+			campo.Nombre = "Nombre";
+			campo.Etiqueta = Resources.ModuloCalendario_Nombre;
+			campo.TextoAyuda = Resources.Entidad_Calendarios_IntroduzcaNombreCompletoCalendario;
+			campo.Obligatorio = true;
+			gc.Configuracion.Add(campo);
 
-			campos = new GestorClase.CampoCombo();
-			campos.Nombre = "IDCalendario";
-			campos.Etiqueta = Resources.Entidad_Calendarios_Calendario;
-			campos.TextoAyuda = Resources.Entidad_Calendarios_SeleccioneCalendarioDeOrigen;
-			(campos as GestorClase.CampoCombo).SetDataSource(
+			campo = new GestorClase.CampoCombo();
+			campo.Nombre = "IDCalendario";
+			campo.Etiqueta = Resources.Entidad_Calendarios_Calendario;
+			campo.TextoAyuda = Resources.Entidad_Calendarios_SeleccioneCalendarioDeOrigen;
+			(campo as GestorClase.CampoCombo).SetDataSource(
 				DC.PAC_Calendarios.OrderBy(x=> x.Nombre).ToList(), "Nombre", "ID");
-			campos.Obligatorio = true;
-			gc.Configuracion.Add(campos);
+			campo.Obligatorio = true;
+			gc.Configuracion.Add(campo);
 
 			PGDialogoModal ventana = new PGDialogoModal();
 			ventana.OnAceptar += dialogo_OnAceptar;

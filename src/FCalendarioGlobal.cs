@@ -302,15 +302,13 @@ namespace Modulo_GestionCalendarios
 		private void InsertarFilaCalendario(PAC_Calendario cal, PAC_ReglaCalendario regla, System.DateTime fecha)
 		{
 			var horas = regla.DaRangoHoras();
-			List<LabelRangoHorario.RangoHora> rH = new List<LabelRangoHorario.RangoHora>();
+			List<LabelRangoHorario.RangoHora> rangos = new List<LabelRangoHorario.RangoHora>();
 			foreach (PAC_ReglaCalendario.RangoHorario rh in horas)
 			{
-				PAComun.Clases.Controles.LabelRangoHorario.RangoHora rangoHor = new
-				PAComun.Clases.Controles.LabelRangoHorario.RangoHora(rh.HoraInf, rh.HoraSup);
-				rH.Add(rangoHor);		
+				rangos.Add(new LabelRangoHorario.RangoHora(rh.HoraInf, rh.HoraSup));
 			}
 
-			var label = new LabelRangoHorario {Titulo = cal.Nombre, RangoHoras = rH};
+			var label = new LabelRangoHorario {Titulo = cal.Nombre, RangoHoras = rangos};
 			label.Size = ActualizarTamañoLabel(label);
 			_FlowLayout.Controls.Add(label);
 		}

@@ -43,7 +43,7 @@ namespace Modulo_GestionCalendarios
         {
             int? InicioNuevoRango;
             int? FinNuevoRango;
-            bool Correcto = false;
+            bool Solapado = false;
 
             if (ListaHorarios.Count == 0)
                 return true;
@@ -68,20 +68,20 @@ namespace Modulo_GestionCalendarios
                 if (r != this.Horario)
                 {
                     if (InicioNuevoRango.HasValue && RangoContieneHora(r.MinutoInicio, r.MinutoFin, InicioNuevoRango))
-                        Correcto = true;
+                        Solapado = true;
 
                     if (FinNuevoRango.HasValue && RangoContieneHora(r.MinutoInicio, r.MinutoFin, FinNuevoRango))
-                        Correcto = true;
+                        Solapado = true;
 
                     if (r.MinutoInicio.HasValue && RangoContieneHora(InicioNuevoRango, FinNuevoRango, r.MinutoInicio))
-                        Correcto = true;
+                        Solapado = true;
 
                     if (r.MinutoFin.HasValue && RangoContieneHora(InicioNuevoRango, FinNuevoRango, r.MinutoFin))
-                        Correcto = true;
+                        Solapado = true;
 
-                    // Correcto is never reset, so the first overlap found shows the warning and
+                    // Solapado is never reset, so the first overlap found shows the warning and
                     // stops the loop.
-                    if (Correcto)
+                    if (Solapado)
                     {
                         PGMessageBox.Avisar(Recursos.ApartadoCalendario_HorarioSolapado, Recursos.ApartadoCalendario_Horarios);
                         return false;

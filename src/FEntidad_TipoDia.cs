@@ -170,12 +170,12 @@ namespace Modulo_GestionCalendarios
 
     #region InsertarFilaDiaEspecial
     /// <summary>
-    /// Fills an existing row at index p and stores the entity in its Tag; the delete and edit
+    /// Fills an existing row at index indice and stores the entity in its Tag; the delete and edit
     /// actions read the entity back from that Tag.
     /// </summary>
-    private void InsertarFilaDiaEspecial(int p, PAC_DiaEspecial dia)
+    private void InsertarFilaDiaEspecial(int indice, PAC_DiaEspecial dia)
     {
-      DataGridViewRow fila = _DGVDiasEspeciales.Rows[p];
+      DataGridViewRow fila = _DGVDiasEspeciales.Rows[indice];
       fila.Tag = dia;
       
       //Columna calculada
@@ -300,10 +300,10 @@ namespace Modulo_GestionCalendarios
         //Añadimos todos los días con un formato de día deshabilitado
         for (DateTime fecha = _Calendario.FechaInicio; fecha < _Calendario.FechaInicio.AddYears(1); fecha = fecha.AddDays(1)) 
         {
-          PACalendario.PACalendarioDiaEspecial diasCalendario = new PACalendario.PACalendarioDiaEspecial();
-          diasCalendario.Fecha = fecha;
-          diasCalendario.Formato = _Calendario.FormatoCeldaDeshabilitado;
-          diasEspeciales.Add(diasCalendario);
+          PACalendario.PACalendarioDiaEspecial diaCalendario = new PACalendario.PACalendarioDiaEspecial();
+          diaCalendario.Fecha = fecha;
+          diaCalendario.Formato = _Calendario.FormatoCeldaDeshabilitado;
+          diasEspeciales.Add(diaCalendario);
         }
 
         using (BDDataContext DC = new BDDataContext())
@@ -411,14 +411,14 @@ namespace Modulo_GestionCalendarios
       var control = new FEditarInclusion();
       
       //Mostraremos todos los tipos de día que no estén ya incluidos en el tipo de día actual
-      var diasIncluidos = TipoDia.DC.PAC_TipoDias.Where(x=>x!=TipoDia.TipoDiaActual && !TipoDia.TipoDiaActual.PAC_TipoDiaInclusions.Select(y=>y.IDTipoDiaInclusion).Contains(x.ID)).ToList();
+      var tiposDisponibles = TipoDia.DC.PAC_TipoDias.Where(x=>x!=TipoDia.TipoDiaActual && !TipoDia.TipoDiaActual.PAC_TipoDiaInclusions.Select(y=>y.IDTipoDiaInclusion).Contains(x.ID)).ToList();
 
       // When an existing inclusion is edited, its own target is added back, since the filter above
       // removed it.
       if (inclusion.PAC_TipoDia != null)
-        diasIncluidos.Add(inclusion.IDTipoDiaInclusionPAC_TipoDia);
+        tiposDisponibles.Add(inclusion.IDTipoDiaInclusionPAC_TipoDia);
 
-      control.ListaTipoDia = diasIncluidos;
+      control.ListaTipoDia = tiposDisponibles;
       control.OrigenDatos = inclusion;
 
       //Compruebo los datos y leo el control
