@@ -136,7 +136,7 @@ namespace Modulo_GestionCalendarios
                 {
                     TipoDiaActual.EliminarDeBD(DC);
                     DC.SubmitChanges();
-                    return true; ;
+                    return true;
                 }
             }
             catch

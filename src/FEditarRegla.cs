@@ -89,7 +89,7 @@ namespace Modulo_GestionCalendarios
         {
             _GCRegla.OrigenDatos = new GestorClase.OrigenDatos_Objeto(typeof(PAC_ReglaCalendario), OrigenDatos);
             _GCRegla.EscribirDatosEnControles();
-            (((_GCRegla["IDTipoDia"]) as GestorClase.CampoCombo)).SetDataSource(ListaTipoDia, "Nombre", "ID");
+            (_GCRegla["IDTipoDia"] as GestorClase.CampoCombo).SetDataSource(ListaTipoDia, "Nombre", "ID");
             // The combo needs its data source before its value is set, otherwise the ID has no
             // item to match.
             _GCRegla["IDTipoDia"].Valor = OrigenDatos.IDTipoDia;

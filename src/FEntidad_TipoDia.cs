@@ -54,7 +54,7 @@ namespace Modulo_GestionCalendarios
       _GCTipoDia.EscribirDatosEnControles();
 
       //Controles manuales
-      ((_GCTipoDia["Rango"] as GestorClase.CampoRangoFecha)).Valor = new PGRangoFecha(TipoDia.TipoDiaActual.FechaInicio,
+      (_GCTipoDia["Rango"] as GestorClase.CampoRangoFecha).Valor = new PGRangoFecha(TipoDia.TipoDiaActual.FechaInicio,
                                                                           TipoDia.TipoDiaActual.FechaFin);
       //Rellenar list
       List<ParCombo> lista = new List<ParCombo>
@@ -117,7 +117,7 @@ namespace Modulo_GestionCalendarios
       _GCTipoDia.LeerDatosDeControles();
 
       //Controles manuales
-      PGRangoFecha rango = ((_GCTipoDia["Rango"] as GestorClase.CampoRangoFecha)).Valor as PGRangoFecha;
+      PGRangoFecha rango = (_GCTipoDia["Rango"] as GestorClase.CampoRangoFecha).Valor as PGRangoFecha;
       // The range control returns a PGRangoFecha, whose Desde and Hasta become the start and end
       // dates.
       TipoDia.TipoDiaActual.FechaInicio = rango.Desde;
