@@ -3,7 +3,11 @@
 # schema as their owner. Run as root: bash BD/CrearBD.sh
 set -euo pipefail
 cd "$(dirname "$0")"
-pg_ctlcluster 15 main status >/dev/null || pg_ctlcluster 15 main start
+# Started unless it answers already; a server left behind, still shutting down, is waited for.
+for _ in $(seq 30); do
+  pg_isready -q && break
+  pg_ctlcluster 15 main start || sleep 1
+done
 runuser -u postgres -- psql -q -v ON_ERROR_STOP=1 <<'SQL'
 DROP DATABASE IF EXISTS calendarios;
 DO $$ BEGIN
